@@ -351,13 +351,4 @@ namespace WelveVo.PELRITOFlatControls
                 Click(this, e);
         }
     }
-
-    public enum PelritoFlatButtonTextAlignment
-    {
-        Centered,
-        Above,
-        Right,
-        Below,
-        Left
-    }
 }
