@@ -114,11 +114,10 @@ namespace AppBar
 			get { return this.edge; }
 			set
 			{
-				bool wasAutoHide = this.autoHide;
-				if (wasAutoHide)
-					this.AutoHide = false;	// gives the old edge's slot back
+				if (this.autoHide)
+					this.SetAutoHideBar(false);	// gives the old edge's slot back
 				this.edge = value;
-				if (wasAutoHide)
+				if (this.autoHide)
 					this.AutoHide = true;
 				else if (this.docked)
 					this.Dock();
@@ -132,10 +131,7 @@ namespace AppBar
 			{
 				if (!this.docked)
 					return;
-				APPBARDATA abd = this.NewAppBarData();
-				abd.lParam = (IntPtr)(value ? 1 : 0);
-				bool granted = Shell32.SHAppBarMessage(ABM_SETAUTOHIDEBAR, ref abd) != UIntPtr.Zero;
-				this.autoHide = value && granted;
+				this.autoHide = this.SetAutoHideBar(value) && value;
 				this.autoHideTimer.Enabled = this.autoHide;
 				this.Dock();
 				this.autoHideChanged(this.autoHide);
@@ -167,6 +163,14 @@ namespace AppBar
 			abd.hWnd = this.form.Handle;
 			abd.uEdge = (uint)this.edge;
 			return abd;
+		}
+
+		// Asks the shell for the edge's auto-hide slot, or gives it back; true where that is done
+		private bool SetAutoHideBar(bool autoHide)
+		{
+			APPBARDATA abd = this.NewAppBarData();
+			abd.lParam = (IntPtr)(autoHide ? 1 : 0);
+			return Shell32.SHAppBarMessage(ABM_SETAUTOHIDEBAR, ref abd) != UIntPtr.Zero;
 		}
 
 		private static RECT ToRECT(Rectangle r)
