@@ -143,6 +143,25 @@ namespace PASS_ToolBar.Tests
 			button.TextAlign = PelritoFlatButtonTextAlignment.Centered;
 			Assert.Equal(PelritoFlatButtonTextAlignment.Centered, button.TextAlign);
 			Assert.Equal(ContentAlignment.MiddleCenter, Inner(button).TextAlign);
+
+			// With no image, text aligned right (MiddleRight) is drawn at the right, left (MiddleLeft) at the left
+			button.Size = new Size(120, 24);
+			button.CreateControl();
+			button.TextValue = "MOST";
+			button.ImageAlign = ContentAlignment.MiddleLeft;
+			Assert.True(TextLeft(Inner(button)) > 60);
+			button.ImageAlign = ContentAlignment.MiddleRight;
+			Assert.True(TextLeft(Inner(button)) < 20);
+		}
+
+		// The leftmost column in which the button's text is drawn
+		private static int TextLeft(Button button)
+		{
+			using (Bitmap bitmap = new Bitmap(button.Width, button.Height))
+			{
+				button.DrawToBitmap(bitmap, new Rectangle(Point.Empty, bitmap.Size));
+				return Enumerable.Range(0, bitmap.Width).First(x => Enumerable.Range(0, bitmap.Height).Any(y => bitmap.GetPixel(x, y).GetBrightness() < 0.3));
+			}
 		}
 	}
 }

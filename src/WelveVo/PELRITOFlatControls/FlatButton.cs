@@ -229,7 +229,7 @@ namespace WelveVo.PELRITOFlatControls
                         pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
                         break;
                     case ContentAlignment.MiddleLeft:
-                        genericTypographic.Alignment = StringAlignment.Far;
+                        genericTypographic.Alignment = this.Image == null ? StringAlignment.Near : StringAlignment.Far;
                         strRect = new Rectangle(imageTextGap, imageTextGap, this.Width - imageWidthGap - 2 * imageTextGap, this.Height - 2 * imageTextGap);
                         pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
                         break;
@@ -239,7 +239,7 @@ namespace WelveVo.PELRITOFlatControls
                         pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
                         break;
                     case ContentAlignment.MiddleRight:
-                        genericTypographic.Alignment = StringAlignment.Near;
+                        genericTypographic.Alignment = this.Image == null ? StringAlignment.Far : StringAlignment.Near;
                         strRect = new Rectangle(imageWidthGap + imageTextGap, imageTextGap, this.Width - imageWidthGap - 2 * imageTextGap, this.Height - 2 * imageTextGap);
                         pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
                         break;
