@@ -124,14 +124,14 @@ namespace WelveVo.PELRITOFlatControls
             if (this._hasFocus || this._mouseEntered)
             {
                 pevent.Graphics.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(1, 1, this.Width - 2, this.Height - 2));
-                pevent.Graphics.DrawRectangle(new Pen(this.ForeColor, (float)0.0F), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+                pevent.Graphics.DrawRectangle(new Pen(this.ForeColor, 0.0F), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
             }
             else
             {
                 pevent.Graphics.FillRectangle(new SolidBrush(this.BackColor), new Rectangle(0, 0, this.Width, this.Height));
                 if (this.Text.Trim().Length <= 0 
                     && this.Image == null)
-                    pevent.Graphics.DrawRectangle(new Pen(this.ForeColor, (float)0.0F), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+                    pevent.Graphics.DrawRectangle(new Pen(this.ForeColor, 0.0F), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
             }
             int imageTextGap = 4;
             int imageWidthGap = 0;
@@ -195,15 +195,15 @@ namespace WelveVo.PELRITOFlatControls
                 {
                     ImageAttributes imageAttributes = new ImageAttributes();
                     ColorMatrix colorMatrix = new ColorMatrix();
-                    colorMatrix.Matrix00 = (System.Single)0.333333343267441F;
-                    colorMatrix.Matrix01 = (System.Single)0.333333343267441F;
-                    colorMatrix.Matrix02 = (System.Single)0.333333343267441F;
-                    colorMatrix.Matrix10 = (System.Single)0.333333343267441F;
-                    colorMatrix.Matrix11 = (System.Single)0.333333343267441F;
-                    colorMatrix.Matrix12 = (System.Single)0.333333343267441F;
-                    colorMatrix.Matrix20 = (System.Single)0.333333343267441F;
-                    colorMatrix.Matrix21 = (System.Single)0.333333343267441F;
-                    colorMatrix.Matrix22 = (System.Single)0.333333343267441F;
+                    colorMatrix.Matrix00 = 0.333333343267441F;
+                    colorMatrix.Matrix01 = 0.333333343267441F;
+                    colorMatrix.Matrix02 = 0.333333343267441F;
+                    colorMatrix.Matrix10 = 0.333333343267441F;
+                    colorMatrix.Matrix11 = 0.333333343267441F;
+                    colorMatrix.Matrix12 = 0.333333343267441F;
+                    colorMatrix.Matrix20 = 0.333333343267441F;
+                    colorMatrix.Matrix21 = 0.333333343267441F;
+                    colorMatrix.Matrix22 = 0.333333343267441F;
                     imageAttributes.SetColorMatrix(colorMatrix);
                     pevent.Graphics.DrawImage(this.Image, new Rectangle(imageX, imageY, this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttributes);
                 }
