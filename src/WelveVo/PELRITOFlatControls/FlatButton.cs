@@ -215,40 +215,40 @@ namespace WelveVo.PELRITOFlatControls
                     brushText = new System.Drawing.SolidBrush(this.ForeColor);
                 else
                     brushText = new System.Drawing.SolidBrush(System.Drawing.SystemColors.ControlDark);
-                StringFormat genericTypographic = (StringFormat)System.Drawing.StringFormat.GenericTypographic.Clone();
-                genericTypographic.Alignment = StringAlignment.Center;
-                genericTypographic.LineAlignment = StringAlignment.Center;
+                StringFormat stringFormat = (StringFormat)System.Drawing.StringFormat.GenericTypographic.Clone();
+                stringFormat.Alignment = StringAlignment.Center;
+                stringFormat.LineAlignment = StringAlignment.Center;
                 Rectangle strRect;
                 switch (this.TextAlign)
                 {
                     case ContentAlignment.TopLeft:
                     case ContentAlignment.TopCenter:
                     case ContentAlignment.TopRight:
-                        genericTypographic.Alignment = StringAlignment.Center;
+                        stringFormat.Alignment = StringAlignment.Center;
                         strRect = new Rectangle(imageTextGap, imageTextGap, this.Width - 2 * imageTextGap, this.Height - imageHeightGap - 2 * imageTextGap);
-                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
+                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, stringFormat);
                         break;
                     case ContentAlignment.MiddleLeft:
-                        genericTypographic.Alignment = this.Image == null ? StringAlignment.Near : StringAlignment.Far;
+                        stringFormat.Alignment = this.Image == null ? StringAlignment.Near : StringAlignment.Far;
                         strRect = new Rectangle(imageTextGap, imageTextGap, this.Width - imageWidthGap - 2 * imageTextGap, this.Height - 2 * imageTextGap);
-                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
+                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, stringFormat);
                         break;
                     case ContentAlignment.MiddleCenter:
-                        genericTypographic.Alignment = StringAlignment.Center;
+                        stringFormat.Alignment = StringAlignment.Center;
                         strRect = new Rectangle(imageTextGap, imageTextGap, this.Width - 2 * imageTextGap, this.Height - 2 * imageTextGap);
-                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
+                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, stringFormat);
                         break;
                     case ContentAlignment.MiddleRight:
-                        genericTypographic.Alignment = this.Image == null ? StringAlignment.Far : StringAlignment.Near;
+                        stringFormat.Alignment = this.Image == null ? StringAlignment.Far : StringAlignment.Near;
                         strRect = new Rectangle(imageWidthGap + imageTextGap, imageTextGap, this.Width - imageWidthGap - 2 * imageTextGap, this.Height - 2 * imageTextGap);
-                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
+                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, stringFormat);
                         break;
                     case ContentAlignment.BottomLeft:
                     case ContentAlignment.BottomCenter:
                     case ContentAlignment.BottomRight:
-                        genericTypographic.Alignment = StringAlignment.Center;
+                        stringFormat.Alignment = StringAlignment.Center;
                         strRect = new Rectangle(imageTextGap, imageHeightGap + imageTextGap, this.Width - 2 * imageTextGap, this.Height - imageHeightGap - 2 * imageTextGap);
-                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, genericTypographic);
+                        pevent.Graphics.DrawString(this.Text, this.Font, brushText, strRect, stringFormat);
                         break;
                     default:
                         this.TextAlign = ContentAlignment.MiddleRight;

@@ -272,70 +272,70 @@ namespace WelveVo.PELRITOFlatControls
             get { return this._TextAlign; }
             set
             {
-                PelritoFlatButtonTextAlignment t_tempTextAlign = value;
-                ContentAlignment t_tempContentAlignment = this.flatButton.TextAlign;
+                PelritoFlatButtonTextAlignment textAlign = value;
+                ContentAlignment contentAlignment = this.flatButton.TextAlign;
 
                 switch (this._ImageAlign)
                 {
                     case ContentAlignment.TopRight:
                     case ContentAlignment.MiddleRight:
                     case ContentAlignment.BottomRight:
-                        if (t_tempTextAlign == PelritoFlatButtonTextAlignment.Centered)
+                        if (textAlign == PelritoFlatButtonTextAlignment.Centered)
                         {
-                            t_tempTextAlign = PelritoFlatButtonTextAlignment.Centered;
-                            t_tempContentAlignment = ContentAlignment.MiddleCenter;
+                            textAlign = PelritoFlatButtonTextAlignment.Centered;
+                            contentAlignment = ContentAlignment.MiddleCenter;
                         }
                         else
                         {
-                            t_tempTextAlign = PelritoFlatButtonTextAlignment.Left;
-                            t_tempContentAlignment = ContentAlignment.MiddleLeft;
+                            textAlign = PelritoFlatButtonTextAlignment.Left;
+                            contentAlignment = ContentAlignment.MiddleLeft;
                         }
                         break;
                     case ContentAlignment.TopCenter:
-                        if (t_tempTextAlign == PelritoFlatButtonTextAlignment.Centered)
+                        if (textAlign == PelritoFlatButtonTextAlignment.Centered)
                         {
-                            t_tempTextAlign = PelritoFlatButtonTextAlignment.Centered;
-                            t_tempContentAlignment = ContentAlignment.MiddleCenter;
+                            textAlign = PelritoFlatButtonTextAlignment.Centered;
+                            contentAlignment = ContentAlignment.MiddleCenter;
                         }
                         else
                         {
-                            t_tempTextAlign = PelritoFlatButtonTextAlignment.Below;
-                            t_tempContentAlignment = ContentAlignment.BottomCenter;
+                            textAlign = PelritoFlatButtonTextAlignment.Below;
+                            contentAlignment = ContentAlignment.BottomCenter;
                         }
                         break;
                     case ContentAlignment.MiddleCenter:
-                        t_tempTextAlign = PelritoFlatButtonTextAlignment.Centered;
-                        t_tempContentAlignment = ContentAlignment.MiddleCenter;
+                        textAlign = PelritoFlatButtonTextAlignment.Centered;
+                        contentAlignment = ContentAlignment.MiddleCenter;
                         break;
                     case ContentAlignment.BottomCenter:
-                        if (t_tempTextAlign == PelritoFlatButtonTextAlignment.Centered)
+                        if (textAlign == PelritoFlatButtonTextAlignment.Centered)
                         {
-                            t_tempTextAlign = PelritoFlatButtonTextAlignment.Centered;
-                            t_tempContentAlignment = ContentAlignment.MiddleCenter;
+                            textAlign = PelritoFlatButtonTextAlignment.Centered;
+                            contentAlignment = ContentAlignment.MiddleCenter;
                         }
                         else
                         {
-                            t_tempTextAlign = PelritoFlatButtonTextAlignment.Above;
-                            t_tempContentAlignment = ContentAlignment.TopCenter;
+                            textAlign = PelritoFlatButtonTextAlignment.Above;
+                            contentAlignment = ContentAlignment.TopCenter;
                         }
                         break;
                     case ContentAlignment.TopLeft:
                     case ContentAlignment.MiddleLeft:
                     case ContentAlignment.BottomLeft:
-                        if (t_tempTextAlign == PelritoFlatButtonTextAlignment.Centered)
+                        if (textAlign == PelritoFlatButtonTextAlignment.Centered)
                         {
-                            t_tempTextAlign = PelritoFlatButtonTextAlignment.Centered;
-                            t_tempContentAlignment = ContentAlignment.MiddleCenter;
+                            textAlign = PelritoFlatButtonTextAlignment.Centered;
+                            contentAlignment = ContentAlignment.MiddleCenter;
                         }
                         else
                         {
-                            t_tempTextAlign = PelritoFlatButtonTextAlignment.Right;
-                            t_tempContentAlignment = ContentAlignment.MiddleRight;
+                            textAlign = PelritoFlatButtonTextAlignment.Right;
+                            contentAlignment = ContentAlignment.MiddleRight;
                         }
                         break;
                 }
-                this._TextAlign = t_tempTextAlign;
-                this.flatButton.TextAlign = t_tempContentAlignment;
+                this._TextAlign = textAlign;
+                this.flatButton.TextAlign = contentAlignment;
             }
         }
         
