@@ -503,34 +503,34 @@ namespace PASS.PASS_ToolBar
 			if (this.cmnuMain_ButtonConfig.Checked)
 			{
 				this.gblToolBar_ButtonHeight = 88;
-				this.btn1.ImageAlign = ContentAlignment.TopCenter; this.btn1.Size = new Size(64, 88); this.btn1.TextValue = "";
-				this.btn2.ImageAlign = ContentAlignment.TopCenter; this.btn2.Size = new Size(64, 88); this.btn2.TextValue = "";
-				this.btnLaunch_PASS_ImageUpload.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_PASS_ImageUpload.Size = new Size(64, 88);
+				this.btn1.ImageAlign = ContentAlignment.TopCenter; this.btn1.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight); this.btn1.TextValue = "";
+				this.btn2.ImageAlign = ContentAlignment.TopCenter; this.btn2.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight); this.btn2.TextValue = "";
+				this.btnLaunch_PASS_ImageUpload.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_PASS_ImageUpload.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight);
 				this.btnLaunch_PASS_ImageUpload.TextValue = "Image Upload";
-				this.btn4.ImageAlign = ContentAlignment.TopCenter; this.btn4.Size = new Size(64, 88); this.btn4.TextValue = "";
-				this.btnLaunch_MOST.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_MOST.Size = new Size(64, 88); this.btnLaunch_MOST.TextValue = "MOST";
-				this.btnLaunch_MOST_ImageDataLink.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_MOST_ImageDataLink.Size = new Size(64, 88);
+				this.btn4.ImageAlign = ContentAlignment.TopCenter; this.btn4.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight); this.btn4.TextValue = "";
+				this.btnLaunch_MOST.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_MOST.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight); this.btnLaunch_MOST.TextValue = "MOST";
+				this.btnLaunch_MOST_ImageDataLink.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_MOST_ImageDataLink.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight);
 				this.btnLaunch_MOST_ImageDataLink.TextValue = "MOST Image Link";
-				this.btnLaunch_MOST_ReportViewer.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_MOST_ReportViewer.Size = new Size(64, 88);
+				this.btnLaunch_MOST_ReportViewer.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_MOST_ReportViewer.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight);
 				this.btnLaunch_MOST_ReportViewer.TextValue = "MOST Report Viewer";
-				this.btnLaunch_MOST_FAQBuilder.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_MOST_FAQBuilder.Size = new Size(64, 88);
+				this.btnLaunch_MOST_FAQBuilder.ImageAlign = ContentAlignment.TopCenter; this.btnLaunch_MOST_FAQBuilder.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight);
 				this.btnLaunch_MOST_FAQBuilder.TextValue = "MOST FAQ Builder";
 			}
             else
 			{
 				this.gblToolBar_ButtonHeight = 64;
 
-				this.btn1.ImageAlign = ContentAlignment.MiddleCenter; this.btn1.Size = new Size(64, 64); this.btn1.TextValue = "";
-				this.btn2.ImageAlign = ContentAlignment.MiddleCenter; this.btn2.Size = new Size(64, 64); this.btn2.TextValue = "";
-				this.btnLaunch_PASS_ImageUpload.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_PASS_ImageUpload.Size = new Size(64, 64);
+				this.btn1.ImageAlign = ContentAlignment.MiddleCenter; this.btn1.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight); this.btn1.TextValue = "";
+				this.btn2.ImageAlign = ContentAlignment.MiddleCenter; this.btn2.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight); this.btn2.TextValue = "";
+				this.btnLaunch_PASS_ImageUpload.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_PASS_ImageUpload.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight);
 				this.btnLaunch_PASS_ImageUpload.TextValue = "";
-				this.btn4.ImageAlign = ContentAlignment.MiddleCenter; this.btn4.Size = new Size(64, 64); this.btn4.TextValue = "";
-				this.btnLaunch_MOST.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_MOST.Size = new Size(64, 64); this.btnLaunch_MOST.TextValue = "";
-				this.btnLaunch_MOST_ImageDataLink.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_MOST_ImageDataLink.Size = new Size(64, 64);
+				this.btn4.ImageAlign = ContentAlignment.MiddleCenter; this.btn4.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight); this.btn4.TextValue = "";
+				this.btnLaunch_MOST.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_MOST.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight); this.btnLaunch_MOST.TextValue = "";
+				this.btnLaunch_MOST_ImageDataLink.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_MOST_ImageDataLink.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight);
 				this.btnLaunch_MOST_ImageDataLink.TextValue = "";
-				this.btnLaunch_MOST_ReportViewer.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_MOST_ReportViewer.Size = new Size(64, 64);
+				this.btnLaunch_MOST_ReportViewer.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_MOST_ReportViewer.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight);
 				this.btnLaunch_MOST_ReportViewer.TextValue = "";
-				this.btnLaunch_MOST_FAQBuilder.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_MOST_FAQBuilder.Size = new Size(64, 64);
+				this.btnLaunch_MOST_FAQBuilder.ImageAlign = ContentAlignment.MiddleCenter; this.btnLaunch_MOST_FAQBuilder.Size = new Size(this.gblToolBar_ButtonWidth, this.gblToolBar_ButtonHeight);
 				this.btnLaunch_MOST_FAQBuilder.TextValue = "";
 			}
 			
